@@ -1,0 +1,6 @@
+namespace SingleNovel.web.Admin.book {
+    
+    
+    public partial class list {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SingleNovel.web.Admin.comment {
+    
+    
+    public partial class list {
+    }
+}

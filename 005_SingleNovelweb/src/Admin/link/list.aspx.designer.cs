@@ -1,0 +1,6 @@
+namespace SingleNovel.web.Admin.link {
+    
+    
+    public partial class list {
+    }
+}

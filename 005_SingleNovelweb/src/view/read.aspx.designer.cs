@@ -1,0 +1,5 @@
+namespace SingleNovel.web.view {
+    
+    public partial class read {
+    }
+}
