@@ -89,7 +89,7 @@ namespace SingleNovel.dal
         }
         public List<BookModel> GetBookListByVolumeID(int id)
         {
-            return new List<BookModel>();
+            return new BookDal().GetBookByVID(id);
         }
     }
 }

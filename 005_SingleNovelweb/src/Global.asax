@@ -1,0 +1,1 @@
+<%@ Application Codebehind="Global.asax.cs" Inherits="SingleNovel.web.Global" Language="C#" %>

@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="addcomment.ashx.cs" Class="SingleNovel.web.tools.addcomment" %>

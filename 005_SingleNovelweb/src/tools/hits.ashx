@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="hits.ashx.cs" Class="SingleNovel.web.tools.hits" %>

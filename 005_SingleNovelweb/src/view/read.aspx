@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="read.aspx.cs" Inherits="SingleNovel.web.view.read" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="volume.aspx.cs" Inherits="SingleNovel.web.view.volume" %>
