@@ -115,7 +115,7 @@ namespace SingleNovel.Tests
             int chapter = Site.AddChapter(b, Site.Unique("章"));
             string author = Site.Unique("读者"), text = Site.Unique("评论"), edited = Site.Unique("改");
             for (int i = 0; i < 11; i++)
-                new Browser().Post("/tools/addcomment.ashx", new[] { Pair("username", author), Pair("content", text + i), Pair("id", chapter.ToString()) });
+                new Browser().Post("/tools/addcomment.ashx", new[] { Site.Pair("username", author), Site.Pair("content", text + i), Site.Pair("id", chapter.ToString()) });
 
             string first = b.Get("/Admin/comment/list.aspx");
             Assert.Contains(text + "10", first);
@@ -138,11 +138,6 @@ namespace SingleNovel.Tests
             Assert.Contains("修改成功", b.Submit("/Admin/user/changepassword.aspx", "btnEdit", "txtPassWord", Site.Password));
             Assert.Contains(LoginScript, b.Get("/Admin/index.aspx"));
             Assert.DoesNotContain(LoginScript, Site.Admin().Get("/Admin/index.aspx"));
-        }
-
-        static System.Collections.Generic.KeyValuePair<string, string> Pair(string key, string value)
-        {
-            return new System.Collections.Generic.KeyValuePair<string, string>(key, value);
         }
     }
 }

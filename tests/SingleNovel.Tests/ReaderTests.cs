@@ -70,7 +70,7 @@ namespace SingleNovel.Tests
             string text = Site.Unique("<b>评论</b>");
 
             var reader = new Browser();
-            string json = reader.Post("/tools/addcomment.ashx", new[] { Pair("username", "读者"), Pair("content", text), Pair("id", id.ToString()) });
+            string json = reader.Post("/tools/addcomment.ashx", new[] { Site.Pair("username", "读者"), Site.Pair("content", text), Site.Pair("id", id.ToString()) });
             string encoded = System.Web.HttpUtility.HtmlEncode(text);
             var comment = new System.Web.Script.Serialization.JavaScriptSerializer().Deserialize<System.Collections.Generic.Dictionary<string, object>>(json);
             Assert.Equal(encoded, comment["Content"]);
@@ -89,11 +89,6 @@ namespace SingleNovel.Tests
             Assert.Equal("0", Site.Chapter(b, title).Groups[3].Value);
             new Browser().Get("/tools/hits.ashx?id=" + id, "/read/" + id);
             Assert.Equal("1", Site.Chapter(b, title).Groups[3].Value);
-        }
-
-        static System.Collections.Generic.KeyValuePair<string, string> Pair(string key, string value)
-        {
-            return new System.Collections.Generic.KeyValuePair<string, string>(key, value);
         }
     }
 }

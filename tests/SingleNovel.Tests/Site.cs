@@ -20,6 +20,11 @@ namespace SingleNovel.Tests
             return prefix + Guid.NewGuid().ToString("N").Substring(0, 8);
         }
 
+        public static System.Collections.Generic.KeyValuePair<string, string> Pair(string key, string value)
+        {
+            return new System.Collections.Generic.KeyValuePair<string, string>(key, value);
+        }
+
         public static string ClearCache(Browser b)
         {
             return b.Submit("/Admin/config/removecache.aspx", "btnClearCache");
