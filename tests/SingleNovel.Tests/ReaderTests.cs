@@ -25,6 +25,7 @@ namespace SingleNovel.Tests
         {
             var b = Site.Admin();
             string title = Site.Unique("章");
+            int before = Site.AddChapter(b, Site.Unique("章"));
             int last = Site.AddChapter(b, title);
             int first = int.Parse(Regex.Match(b.Get("/Admin/book/list.aspx"), "<td>(\\d+)</td>").Groups[1].Value);
 
@@ -33,7 +34,7 @@ namespace SingleNovel.Tests
             Assert.Contains("<h1>" + title + "</h1>", page);
             Assert.Contains("正文" + title, page);
             Assert.Contains("id=\"next\">没有了</a>", page);
-            Assert.Matches("<a href=\"/read/\\d+\" id=\"prev\">", page);
+            Assert.Contains("<a href=\"/read/" + before + "\" id=\"prev\">", page);
             Assert.Contains("id=\"prev\">没有了</a>", reader.Get("/read/" + first));
         }
 
