@@ -49,7 +49,11 @@ namespace SingleNovel.dal
 
         public bool IsExists(int id)
         {
-            return Details(id) != null;
+            string sql = "select count(*) from SingleBook_Book where ID=@ID";
+            SqlParameter[] paras ={
+                                     new SqlParameter("@ID",id)
+                                 };
+            return Convert.ToInt32(SqlHelper.ExecuteScalar(sql, paras)) > 0;
         }
 
         public List<BookModel> GetAllBook()
