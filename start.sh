@@ -44,5 +44,5 @@ MONO_IOMAP=all setsid fastcgi-mono-server4 /applications=/:"$PWD"/ /socket=tcp:1
 echo $! > "$run/fastcgi.pid"
 cd "$root"
 nginx -p "$root/" -c nginx.conf
-for i in $(seq 120); do curl -s -o /dev/null http://127.0.0.1:8080/Admin/login.aspx && break; sleep 1; done
+for i in $(seq 120); do curl -sf -o /dev/null http://127.0.0.1:8080/ && curl -sf -o /dev/null http://127.0.0.1:8080/Admin/login.aspx && break; sleep 1; done
 echo "http://127.0.0.1:8080/"
