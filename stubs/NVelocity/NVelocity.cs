@@ -42,8 +42,7 @@ namespace NVelocity
         static readonly Regex Reference = new Regex(@"\G\$(!?)([A-Za-z_]\w*(?:\.[A-Za-z_]\w*)*)");
         static readonly Regex Foreach = new Regex(@"\G#foreach\s*\(\s*\$(\w+)\s+in\s+\$!?([\w.]+)\s*\)");
         static readonly Regex If = new Regex(@"\G#if\s*\(\s*\$!?([\w.]+)\s*\)");
-        static readonly Regex Else = new Regex(@"\G#else\b");
-        static readonly Regex End = new Regex(@"\G#end\b");
+        static readonly Regex Close = new Regex(@"\G#(end|else)\b");
 
         readonly string text;
 
@@ -67,17 +66,11 @@ namespace NVelocity
             {
                 Match m;
                 char c = text[pos];
-                if (c == '#' && (m = End.Match(text, pos)).Success)
+                if (c == '#' && (m = Close.Match(text, pos)).Success)
                 {
                     pos += m.Length;
                     Flush(writer, plain, output);
-                    return "end";
-                }
-                if (c == '#' && (m = Else.Match(text, pos)).Success)
-                {
-                    pos += m.Length;
-                    Flush(writer, plain, output);
-                    return "else";
+                    return m.Groups[1].Value;
                 }
                 if (c == '#' && (m = If.Match(text, pos)).Success)
                 {
