@@ -87,8 +87,7 @@ namespace SingleNovel.Tests
             var b = Site.Admin();
             Site.Settings(b, true, true);
             string name = Site.Unique("卷"), renamed = Site.Unique("新卷");
-            b.Submit("/Admin/volume/edit.aspx?Action=Add", "Button1", "txtVName", name);
-            string vid = Regex.Match(b.Get("/Admin/volume/list.aspx"), "<td>(\\d+)</td><td>" + name + "</td>").Groups[1].Value;
+            string vid = Site.AddVolume(b, name);
             b.Submit("/Admin/volume/edit.aspx?Action=Edit&vid=" + vid, "Button1", "txtVName", renamed);
             Assert.Contains("<td>" + vid + "</td><td>" + renamed + "</td>", b.Get("/Admin/volume/list.aspx"));
             string list = b.Submit("/Admin/volume/edit.aspx?Action=Delete&vid=" + vid, "Button1");

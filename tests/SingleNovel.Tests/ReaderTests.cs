@@ -52,8 +52,7 @@ namespace SingleNovel.Tests
             var b = Site.Admin();
             Site.Settings(b, true, true);
             string name = Site.Unique("卷"), title = Site.Unique("章");
-            b.Submit("/Admin/volume/edit.aspx?Action=Add", "Button1", "txtVName", name);
-            string vid = Regex.Match(b.Get("/Admin/volume/list.aspx"), "<td>(\\d+)</td><td>" + name + "</td>").Groups[1].Value;
+            string vid = Site.AddVolume(b, name);
             int id = Site.AddChapter(b, title, vid);
             Site.Settings(b, false, true);
 

@@ -43,6 +43,13 @@ namespace SingleNovel.Tests
             return int.Parse(Chapter(b, title).Groups[1].Value);
         }
 
+        // 添加分卷,返回后台分卷列表中它的 VID
+        public static string AddVolume(Browser b, string name)
+        {
+            b.Submit("/Admin/volume/edit.aspx?Action=Add", "Button1", "txtVName", name);
+            return Regex.Match(b.Get("/Admin/volume/list.aspx"), "<td>(\\d+)</td><td>" + name + "</td>").Groups[1].Value;
+        }
+
         // 后台章节列表中的一行:ID、分卷、阅读量
         public static Match Chapter(Browser b, string title)
         {
