@@ -111,6 +111,7 @@ namespace SingleNovel.Tests
         public void CommentIsEditedKeepingItsAuthorDeletedAndPaged()
         {
             var b = Site.Admin();
+            Site.Settings(b, false, true);
             int chapter = Site.AddChapter(b, Site.Unique("章"));
             string author = Site.Unique("读者"), text = Site.Unique("评论"), edited = Site.Unique("改");
             for (int i = 0; i < 11; i++)

@@ -24,6 +24,7 @@ namespace SingleNovel.Tests
         public void ReadShowsChapterAndNothingBeyondEitherEnd()
         {
             var b = Site.Admin();
+            Site.Settings(b, false, true);
             string title = Site.Unique("章");
             int before = Site.AddChapter(b, Site.Unique("章"));
             int last = Site.AddChapter(b, title);
@@ -82,6 +83,7 @@ namespace SingleNovel.Tests
         public void HitsCountOnlyWithReferer()
         {
             var b = Site.Admin();
+            Site.Settings(b, false, true);
             string title = Site.Unique("章");
             int id = Site.AddChapter(b, title);
 
