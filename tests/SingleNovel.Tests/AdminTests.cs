@@ -100,6 +100,7 @@ namespace SingleNovel.Tests
         {
             var b = Site.Admin();
             string name = Site.Unique("站"), renamed = Site.Unique("新站");
+            Assert.Contains("排序必须为数字！", b.Submit("/Admin/link/edit.aspx?Action=Add", "btnButton", "txtSiteName", name, "txtSort", ""));
             b.Submit("/Admin/link/edit.aspx?Action=Add", "btnButton", "txtSiteName", name, "txtSiteUrl", "http://example.org/", "txtSort", "5", "txtContact", "qq");
             string id = Regex.Match(b.Get("/Admin/link/list.aspx"), "<td>(\\d+)</td><td>" + name + "</td>").Groups[1].Value;
             b.Submit("/Admin/link/edit.aspx?Action=Edit&id=" + id, "btnButton", "txtSiteName", renamed);
@@ -131,11 +132,12 @@ namespace SingleNovel.Tests
         }
 
         [Fact]
-        public void PasswordChangeChecksLengthThenSignsOut()
+        public void PasswordChangeChecksLengthAndConfirmationThenSignsOut()
         {
             var b = Site.Admin();
             Assert.Contains("密码长度在6-16位之间", b.Submit("/Admin/user/changepassword.aspx", "btnEdit", "txtPassWord", "12345"));
-            Assert.Contains("修改成功", b.Submit("/Admin/user/changepassword.aspx", "btnEdit", "txtPassWord", Site.Password));
+            Assert.Contains("两次输入的密码不一致", b.Submit("/Admin/user/changepassword.aspx", "btnEdit", "txtPassWord", "1234567", "txtConfirmPassWord", "7654321"));
+            Assert.Contains("修改成功", b.Submit("/Admin/user/changepassword.aspx", "btnEdit", "txtPassWord", Site.Password, "txtConfirmPassWord", Site.Password));
             Assert.Contains(LoginScript, b.Get("/Admin/index.aspx"));
             Assert.DoesNotContain(LoginScript, Site.Admin().Get("/Admin/index.aspx"));
         }

@@ -46,7 +46,7 @@ namespace SingleNovel.web.Admin.link
             LinkModel model = new LinkModel();
             model.SiteName = sitename;
             model.SiteUrl = siteurl;
-            model.Sort = Convert.ToInt32(sort);
+            model.Sort = ToSort(sort);
             model.Contact = contact;
 
             LinkBll bll = new LinkBll();
@@ -65,7 +65,7 @@ namespace SingleNovel.web.Admin.link
             LinkModel model = new LinkModel();
             model.SiteName = sitename;
             model.SiteUrl = siteurl;
-            model.Sort = Convert.ToInt32(sort);
+            model.Sort = ToSort(sort);
             model.Contact = contact;
             model.ID = Convert.ToInt32(id);
 
@@ -92,6 +92,18 @@ namespace SingleNovel.web.Admin.link
             txtSiteUrl.Text = Details.SiteUrl;
             txtContact.Text = Details.Contact;
             txtSort.Text = Details.Sort.ToString();
+        }
+
+        //排序须为数字,否则提示并结束
+        int ToSort(string sort)
+        {
+            int result;
+            if (!int.TryParse(sort, out result))
+            {
+                Response.Write("排序必须为数字！");
+                Response.End();
+            }
+            return result;
         }
     }
 }

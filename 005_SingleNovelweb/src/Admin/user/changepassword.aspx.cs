@@ -29,6 +29,11 @@ namespace SingleNovel.web.Admin.user
                 Response.Write("<script>alert('密码长度在6-16位之间');window.location='/admin/user/changepassword.aspx';</script>");
                 Response.End();
             }
+            else if (passWord != txtConfirmPassWord.Text)
+            {
+                Response.Write("<script>alert('两次输入的密码不一致');window.location='/admin/user/changepassword.aspx';</script>");
+                Response.End();
+            }
             else
             {
                 passWord = MD5Hash.StrTOMD5(passWord);
