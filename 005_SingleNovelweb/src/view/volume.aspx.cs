@@ -38,7 +38,7 @@ namespace SingleNovel.web.view
             if (!IsPostBack)
             {
 
-                d<List<BookModel>, BookConfigModel, VolumeModel> pagedata = new d<List<BookModel>, BookConfigModel, VolumeModel>(list, bookconfig, GetVolumeMode());
+                Tuple<List<BookModel>, BookConfigModel, VolumeModel> pagedata = new Tuple<List<BookModel>, BookConfigModel, VolumeModel>(list, bookconfig, GetVolumeMode());
                 // The rendered template is written straight into the response.
                 Response.Write(TemplateHelper.RenderHtml("volume.html", pagedata));
             }
