@@ -17,7 +17,7 @@ namespace SingleNovel.bll
         public int Login(string username, string password)
         {
             //判断该管理员是否有密码错误三次之内,15分钟内不能登录
-            if (IsLocded(username) == true)
+            if (IsLocked(username) == true)
             {
                 // -1 signals a locked account, so callers must tell it apart from whatever the
                 // data layer result converts to.
@@ -53,7 +53,7 @@ namespace SingleNovel.bll
         }
 
         //判断该管理员是否有密码错误三次之内,15分钟内不能登录
-        public bool IsLocded(string username)
+        public bool IsLocked(string username)
         {
             AdminModel model = dal.GetAdminByAdminName(username);
             // An unknown name is reported as not locked, letting the sign-in attempt proceed and

@@ -21,7 +21,7 @@ namespace SingleNovel.web.Admin
 
             if (bll.IsExists(name))
             {
-                if (!bll.IsLocded(name))
+                if (!bll.IsLocked(name))
                 {
                     AdminModel user = bll.GetAdminByAdminName(name);
                     if (user.PassWord == pwd)
@@ -37,9 +37,9 @@ namespace SingleNovel.web.Admin
                     }
                     else
                     {
-                        DateTime lastWriteTime = user.LastErrorDateTime;
+                        DateTime lastErrorTime = user.LastErrorDateTime;
                         DateTime currentTime = DateTime.Now;
-                        double diff = (currentTime - lastWriteTime).TotalMinutes;
+                        double diff = (currentTime - lastErrorTime).TotalMinutes;
                         int count = user.ErrorCount;
                         if (count >= 3 && diff >= 15)
                         {
