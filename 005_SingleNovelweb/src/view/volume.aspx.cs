@@ -13,8 +13,7 @@ namespace SingleNovel.web.view
         protected int id;
         protected void Page_Load(object sender, EventArgs e)
         {
-            var temp = RouteData.Values["id"];
-            if (int.TryParse(temp.ToString(), out id))
+            if (int.TryParse(RouteData.Values["id"].ToString(), out id))
             {
                 if (Cache[string.Format("volume_getbookbyvid_{0}", id)] == null)
                 {
@@ -38,22 +37,22 @@ namespace SingleNovel.web.view
             if (!IsPostBack)
             {
 
-                Tuple<List<BookModel>, BookConfigModel, VolumeModel> pagedata = new Tuple<List<BookModel>, BookConfigModel, VolumeModel>(list, bookconfig, GetVolumeMode());
+                Tuple<List<BookModel>, BookConfigModel, VolumeModel> pagedata = new Tuple<List<BookModel>, BookConfigModel, VolumeModel>(list, bookconfig, GetVolumeModel());
                 // The rendered template is written straight into the response.
                 Response.Write(TemplateHelper.RenderHtml("volume.html", pagedata));
             }
         }
         protected List<BookModel> list = new List<BookModel>();
 
-        protected VolumeModel GetVolumeMode()
+        protected VolumeModel GetVolumeModel()
         {
             if (Cache[string.Format("getvolumemodel_{0}", id)] == null)
             {
-                var volumemode = new VolumeBll().Details(id);
+                var volumemodel = new VolumeBll().Details(id);
                 // Volume details expire after 6 hours, independently of the chapter list, so the
                 // two cached entries can be refreshed at different times.
-                Cache.Insert(string.Format("getvolumemodel_{0}", id), volumemode, null, DateTime.Now.AddHours(6), TimeSpan.Zero);
-                return volumemode;
+                Cache.Insert(string.Format("getvolumemodel_{0}", id), volumemodel, null, DateTime.Now.AddHours(6), TimeSpan.Zero);
+                return volumemodel;
             }
             return Cache[string.Format("getvolumemodel_{0}", id)] as VolumeModel;
         }
