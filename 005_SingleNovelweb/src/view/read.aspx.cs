@@ -68,7 +68,7 @@ namespace SingleNovel.web.view
         }
         protected string Prev()
         {
-            BookModel model = new BookBll().GetPrev(Convert.ToInt32(id));
+            BookModel model = new BookBll().GetPrev(id);
 
             System.Text.StringBuilder prev = new System.Text.StringBuilder();
             if (model == null)
@@ -90,7 +90,7 @@ namespace SingleNovel.web.view
         }
         protected string Next()
         {
-            BookModel model = new BookBll().GetNext(Convert.ToInt32(id));
+            BookModel model = new BookBll().GetNext(id);
 
             System.Text.StringBuilder next = new System.Text.StringBuilder();
             if (model == null)
