@@ -34,11 +34,11 @@ for i in $(seq 60); do mariadb -e 'select 1' >/dev/null 2>&1 && break; sleep 0.5
 mariadb -e "create database if not exists singlenovel character set utf8mb4;
   create user if not exists 'singlenovel'@'127.0.0.1' identified by 'singlenovel';
   grant all on singlenovel.* to 'singlenovel'@'127.0.0.1';"
-mariadb singlenovel -e 'select 1 from SingleBook_Admin' >/dev/null 2>&1 || mariadb singlenovel < 005_SingleNovelweb/schema.sql
+mariadb singlenovel -e 'select 1 from SingleBook_Admin' >/dev/null 2>&1 || mariadb singlenovel < SingleNovelweb/schema.sql
 
-dotnet build 005_SingleNovelweb/SingleNovelweb.csproj -nologo -v q
+dotnet build SingleNovelweb/SingleNovelweb.csproj -nologo -v q
 
-cd 005_SingleNovelweb/src
+cd SingleNovelweb/src
 MONO_IOMAP=all setsid fastcgi-mono-server4 /applications=/:"$PWD"/ /socket=tcp:127.0.0.1:9000 \
   >"$run/fastcgi.log" 2>&1 < /dev/null &
 echo $! > "$run/fastcgi.pid"
